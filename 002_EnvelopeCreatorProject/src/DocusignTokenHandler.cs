@@ -188,6 +188,7 @@ namespace EnvelopeCreatorProject
                     input = binaryReader.ReadBytes(size);
                     //converting response to a string
                     respond = Encoding.UTF8.GetString(input);
+                    response.Close();
                 }
               
             }
@@ -251,7 +252,8 @@ namespace EnvelopeCreatorProject
                 request.ContentType = "application/json";
                 WebResponse httpResponse = null;
 
-                // httpResponse is null when captured, so this using block disposes nothing.
+                // httpResponse is null when captured, so this using block disposes nothing: it is
+                // closed once read, which frees its connection for the next request.
                 using (httpResponse)
                 {
                     request.Timeout = 60000;
@@ -265,6 +267,7 @@ namespace EnvelopeCreatorProject
                     byte[] input = binaryReader.ReadBytes(size);
                     //converting response to a string
                     response = Encoding.UTF8.GetString(input);
+                    httpResponse.Close();
                 }
             }
             catch (Exception e)

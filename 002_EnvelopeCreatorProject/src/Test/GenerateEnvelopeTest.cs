@@ -31,10 +31,10 @@ namespace EnvelopeCreatorProject.Test
         public void Initialize()
         {
 
-            // The shared non-SOBO account points at the demo environment and leaves SenderToken
+            // The shared non-SOBO account points at the configured environment and leaves SenderToken
             // empty, so the tests that use it rely on AuthToken alone.
             _account = new AccountAuthentication 
-                            { EnvironmentURL = "demo.docusign.net",
+                            { EnvironmentURL = DataGenerator.EnvironmentURL,
                               SenderToken = "",
                               AuthToken = "<AUTH_TOKEN>",
                               SOBOFlag = false 
@@ -134,6 +134,33 @@ namespace EnvelopeCreatorProject.Test
         }
 
         [Test]
+        public void BuildEnvelopeSettingsWithOptionalParts()
+        {
+            var settings = new DataGenerator().GetAllFalseSettings();
+            settings.BrandId = "brand-1";
+            settings.TransactionId = "tx-9";
+            settings.SigningLocation = SignLocation.InPerson;
+            settings.Notification = new DocusignNotificationSettings
+            {
+                UseAccountDefaults = false,
+                Reminders = new DocusignNotificationReminder { ReminderEnabled = true, ReminderDelay = 2, ReminderFrequency = 1 }
+            };
+            settings.EmailSettings = new DocusignEmailSettings { ReplyEmailAddressOverride = "reply@mail.example", BccEmailAddresses = new List<string> { "bcc@mail.example" } };
+            settings.CustomFields = new DocusignCustomFields
+            {
+                TextCustomFields = new List<DocusignTextCustomField> { new DocusignTextCustomField { Name = "Case", Value = "42", Show = true } }
+            };
+            var strBuilder = new StringBuilder();
+
+            var expected = new DataGenerator().GetBuildedSettings(new StringBuilder(), settings).ToString();
+            new EnvelopeSettingsBuilder(settings).BuildTo(strBuilder);
+
+            Assert.AreEqual(expected, strBuilder.ToString());
+            StringAssert.Contains("\"signingLocation\":\"InPerson\",", expected);
+            StringAssert.Contains("\"notification\":{\"useAccountDefaults\":false,\"reminders\":{\"reminderEnabled\":true", expected);
+        }
+
+        [Test]
         public void BuildEnvelopeStatus()
         {
             var strBuilder = new StringBuilder();
@@ -157,7 +184,7 @@ namespace EnvelopeCreatorProject.Test
         [Test]
         public void GetAccountInfoWithoutTokenOrIncorrectToken()
         {
-            var accountInfo = this._dth.getAccountInformation("<INVALID_AUTH_TOKEN>", "demo.docusign.net");
+            var accountInfo = this._dth.getAccountInformation("<INVALID_AUTH_TOKEN>", DataGenerator.EnvironmentURL);
             // An invalid token must produce a null result, not an exception, so callers can test
             // for null.
             Assert.IsTrue(accountInfo == null);
@@ -166,9 +193,9 @@ namespace EnvelopeCreatorProject.Test
         [Test]
         public void GetAccountInfoWithCorrectToken()
         {
-            var accountInfo = this._dth.getAccountInformation("<ACCOUNT_AUTH_TOKEN>", "demo.docusign.net");
+            var accountInfo = this._dth.getAccountInformation("<ACCOUNT_AUTH_TOKEN>", DataGenerator.EnvironmentURL);
             // A valid token yields at least one login account; this needs a live connection to the
-            // demo environment.
+            // configured environment.
             Assert.IsTrue(accountInfo.loginAccounts.Count > 0);
         }
 
@@ -179,8 +206,8 @@ namespace EnvelopeCreatorProject.Test
             string password = "<PASSWORD>";
             // The token obtained is revoked straight away so the test leaves no live token behind,
             // and a return of 0 marks a successful revocation.
-            string tokenInfo = this._dth.getDocusignOauth2Token(email, password, "demo.docusign.net");
-            int revok = this._dth.revokeDocusignOauth2Token(tokenInfo, "demo.docusign.net");
+            string tokenInfo = this._dth.getDocusignOauth2Token(email, password, DataGenerator.EnvironmentURL);
+            int revok = this._dth.revokeDocusignOauth2Token(tokenInfo, DataGenerator.EnvironmentURL);
             Assert.IsTrue(revok == 0);
         }
 
@@ -415,7 +442,7 @@ namespace EnvelopeCreatorProject.Test
             // run under a different account.
             var account = new AccountAuthentication
             {
-                EnvironmentURL = "demo.docusign.net",
+                EnvironmentURL = DataGenerator.EnvironmentURL,
                 SenderToken = "",
                 AuthToken = "<AUTH_TOKEN_2>",
                 SOBOFlag = false
@@ -457,7 +484,7 @@ namespace EnvelopeCreatorProject.Test
             };
             var account = new AccountAuthentication
             {
-                EnvironmentURL = "demo.docusign.net",
+                EnvironmentURL = DataGenerator.EnvironmentURL,
                 SenderToken = "",
                 AuthToken = "<AUTH_TOKEN_2>",
                 SOBOFlag = false
@@ -511,7 +538,7 @@ namespace EnvelopeCreatorProject.Test
             };
             var account = new AccountAuthentication
             {
-                EnvironmentURL = "demo.docusign.net",
+                EnvironmentURL = DataGenerator.EnvironmentURL,
                 SenderToken = "",
                 AuthToken = "<AUTH_TOKEN_2>",
                 SOBOFlag = false
@@ -560,7 +587,7 @@ namespace EnvelopeCreatorProject.Test
             };
             var account = new AccountAuthentication
             {
-                EnvironmentURL = "demo.docusign.net",
+                EnvironmentURL = DataGenerator.EnvironmentURL,
                 SenderToken = "",
                 AuthToken = "<AUTH_TOKEN_2>",
                 SOBOFlag = false

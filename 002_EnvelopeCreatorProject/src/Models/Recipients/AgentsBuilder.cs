@@ -13,8 +13,8 @@ namespace EnvelopeCreatorProject.Models.Recipients
                                     "\"", 
                                     JsonText(recipient.Email), 
                                     JsonText(recipient.UserName), 
-                                    ((RecipientType.Agent)recipient.RecipientType).CanEditEmail, 
-                                    ((RecipientType.Agent)recipient.RecipientType).CanEditName, 
+                                    ((DocusignAPI.RecipientType.Agent)recipient.RecipientType).CanEditEmail, 
+                                    ((DocusignAPI.RecipientType.Agent)recipient.RecipientType).CanEditName, 
                                     GetRecipientCommonInfo(recipient));
         }
 

@@ -120,6 +120,7 @@ namespace EnvelopeCreatorProject.Models.Signers
                 BinaryReader rdr = new BinaryReader(responseDataStream);
                 recipients = rdr.ReadBytes(contentLength);
                 responseJson = System.Text.Encoding.UTF8.GetString(recipients);
+                response.Close();
             }
             catch (WebException e)
             {

@@ -4,7 +4,6 @@ using EnvelopeCreatorProject.Models;
 using EnvelopeCreatorProject.Models.Recipients;
 using EnvelopeCreatorProject.Models.Recipients.RecipientTypeBuilders;
 using EnvelopeCreatorProject.Models.Signers;
-using EnvelopeCreatorProject.Models.TabsBuilder;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,7 +41,7 @@ namespace EnvelopeCreatorProject.Test.Classes
             AccountAuthentication accAuthentication = new AccountAuthentication
                                                           {
                                                               AuthToken = "<AUTH_TOKEN>",
-                                                              EnvironmentURL = "demo.docusign.net",
+                                                              EnvironmentURL = DataGenerator.EnvironmentURL,
                                                               SenderToken = "<SENDER_TOKEN>",
                                                               SOBOFlag = true
                                                           };

@@ -14,8 +14,8 @@ namespace EnvelopeCreatorProject.Models.Recipients.RecipientTypeBuilders
                                     JsonText(recipient.Email),
                                     JsonText(recipient.UserName),
                                     recipient.InheritEmailNotificationConfiguration,
-                                    ((RecipientType.Intermediary)recipient.RecipientType).CanEditEmail,
-                                    ((RecipientType.Intermediary)recipient.RecipientType).CanEditName,
+                                    ((DocusignAPI.RecipientType.Intermediary)recipient.RecipientType).CanEditEmail,
+                                    ((DocusignAPI.RecipientType.Intermediary)recipient.RecipientType).CanEditName,
                                     this.GetRecipientCommonInfo(recipient));
         }
 

@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Installs what is missing, builds, starts the stand-ins, runs every test and stops the stand-ins.
+set -euo pipefail
+cd "$(dirname "$0")"
+. stubs/standins.sh
+prepare
+start_standins
+trap stop_standins EXIT
+dotnet test BackEnd.slnx --no-build "$@"
