@@ -8,10 +8,11 @@ prepare() {
         apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete
     fi
     # The stand-in's certificate for localhost, trusted system-wide; Debian's mono hook copies it
-    # into Mono's store.
+    # into Mono's store, where a new certificate with the same subject as the one it replaces
+    # would be dropped, so each one's subject is unique.
     if [ ! -f "$STANDIN_CERTS/localhost.crt" ]; then
         mkdir -p "$STANDIN_CERTS"
-        openssl req -x509 -newkey rsa:2048 -nodes -days 825 -subj /CN=localhost \
+        openssl req -x509 -newkey rsa:2048 -nodes -days 825 -subj "/CN=localhost/O=stand-in $(date +%s%N)" \
             -addext "subjectAltName=DNS:localhost,IP:127.0.0.1" \
             -keyout "$STANDIN_CERTS/localhost.key" -out "$STANDIN_CERTS/localhost.crt" 2>/dev/null
     fi
