@@ -4,7 +4,4 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 . stubs/standins.sh
-prepare >/dev/null
-start_standins
-trap stop_standins EXIT
-mono 002_EnvelopeCreatorProject/example/bin/Debug/net48/EnvelopeCreatorExample.exe "$@"
+with_standins mono 002_EnvelopeCreatorProject/example/bin/Debug/net48/EnvelopeCreatorExample.exe "$@"

@@ -4,8 +4,5 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 . stubs/standins.sh
-prepare
-start_standins
-trap stop_standins EXIT
-echo "Serving http://localhost:9000/ (POST /sign/selfservice)"
-mono 003_GalveTixSelfService/bin/Debug/net48/GalveTixSelfService.exe
+with_standins sh -c 'echo "Serving http://localhost:9000/ (POST /sign/selfservice)"
+    exec mono 003_GalveTixSelfService/bin/Debug/net48/GalveTixSelfService.exe'

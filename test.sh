@@ -3,7 +3,4 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 . stubs/standins.sh
-prepare
-start_standins
-trap stop_standins EXIT
-dotnet test BackEnd.slnx --no-build "$@"
+with_standins dotnet test BackEnd.slnx --no-build "$@"

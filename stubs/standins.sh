@@ -39,3 +39,11 @@ stop_standins() {
     [ -n "${STANDIN_PID:-}" ] && kill "$STANDIN_PID" 2>/dev/null && wait "$STANDIN_PID" 2>/dev/null
     return 0
 }
+
+# Runs a command with the stand-ins up, after installing what is missing and building.
+with_standins() {
+    prepare
+    start_standins
+    trap stop_standins EXIT
+    "$@"
+}

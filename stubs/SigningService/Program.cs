@@ -174,7 +174,7 @@ static class Multipart
             if (segment[i] != '\n') continue;
             int j = i + 1;
             if (j < segment.Length && segment[j] == '\r') j++;
-            if (j < segment.Length && segment[j] == '\n' && i > 0)
+            if (j < segment.Length && segment[j] == '\n')
             {
                 bodyStart = j + 1;
                 return i;

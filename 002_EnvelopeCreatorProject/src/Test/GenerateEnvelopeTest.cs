@@ -156,8 +156,8 @@ namespace EnvelopeCreatorProject.Test
             new EnvelopeSettingsBuilder(settings).BuildTo(strBuilder);
 
             Assert.AreEqual(expected, strBuilder.ToString());
-            StringAssert.Contains("\"signingLocation\":\"InPerson\",", expected);
-            StringAssert.Contains("\"notification\":{\"useAccountDefaults\":false,\"reminders\":{\"reminderEnabled\":true", expected);
+            StringAssert.Contains("\"signingLocation\":\"InPerson\",", strBuilder.ToString());
+            StringAssert.Contains("\"notification\":{\"useAccountDefaults\":false,\"reminders\":{\"reminderEnabled\":true", strBuilder.ToString());
         }
 
         [Test]
