@@ -50,6 +50,7 @@ namespace GalveTix.SelfService.Test
             var response = Post("[]");
 
             Assert.AreEqual(HttpStatusCode.InternalServerError, response.StatusCode);
+            Assert.AreEqual("Internal Server Error", response.ReasonPhrase);
         }
     }
 }

@@ -88,6 +88,7 @@ namespace Microsoft.Owin.Hosting
                     {
                         byte[] body = response.Content == null ? new byte[0] : await response.Content.ReadAsByteArrayAsync();
                         listenerResponse.StatusCode = (int)response.StatusCode;
+                        if (response.ReasonPhrase != null) listenerResponse.StatusDescription = response.ReasonPhrase;
                         var headers = response.Headers.AsEnumerable();
                         if (response.Content != null) headers = headers.Concat(response.Content.Headers);
                         foreach (var header in headers.Where(h => h.Key != "Content-Length" && h.Key != "Transfer-Encoding"))

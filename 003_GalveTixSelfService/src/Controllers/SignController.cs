@@ -49,7 +49,7 @@ namespace GalveTix.SelfService.Controllers
                 throw new HttpResponseException(new HttpResponseMessage(HttpStatusCode.InternalServerError)
                 {
                     Content = new StringContent("An error occurred, please try again or contact the administrator."),
-                    ReasonPhrase = e.Message
+                    ReasonPhrase = "Internal Server Error"
                 });
             }
         }
