@@ -105,9 +105,9 @@ namespace EnvelopeCreatorProject
             try
             {
                 string revokeTokenURL = createDocusignURL("/oauth2/revoke", environmentURL);
-                // The token is appended without escaping, so it must not contain form-reserved
-                // characters such as '&' or '+'.
-                string data = ("token=" + DocusignToken);
+                // The token is escaped so that characters such as '+' or '/' stay inside the form
+                // field; null becomes an empty value.
+                string data = ("token=" + Uri.EscapeDataString(DocusignToken ?? ""));
                 //making request
                 string response = makeRequest(revokeTokenURL, "POST", "application/x-www-form-urlencoded", data);
                 if (response.Equals("ERROR"))
@@ -139,8 +139,7 @@ namespace EnvelopeCreatorProject
         {
             //transforming data into array of bytes
             byte[] input = Encoding.UTF8.GetBytes(data);
-            // Stays empty when the request succeeds but the response carries no Content-Length
-            // header.
+            // Stays empty until a response is read.
             string respond = "";
             try
             {
@@ -157,16 +156,17 @@ namespace EnvelopeCreatorProject
                 Stream requestStream = null;
 
                 //if request is different that GET must send some information on message
-                if (!contentType.Equals("GET"))
+                if (!type.Equals("GET"))
                 {
                     //trying to send the message
                     using (requestStream)
                     {
-                        // The using block captured null, so the stream obtained here is not
-                        // disposed by it.
+                        // The using block captured null, so the stream obtained here is closed
+                        // once written.
                         requestStream = request.GetRequestStream();
                         //sending message
                         requestStream.Write(input, 0, input.Length);
+                        requestStream.Close();
                     }
                 }
 
@@ -179,15 +179,9 @@ namespace EnvelopeCreatorProject
                     request.Timeout = 60000;
                     response = request.GetResponse();
                     Stream responseStream = response.GetResponseStream();
-                    //getting size of response
-                    int size = Convert.ToInt32(response.Headers["Content-Length"]);
-                    //transforming it into an array of bytes
-                    BinaryReader binaryReader = new BinaryReader(responseStream);
-                    // A missing Content-Length converts to 0 and reads nothing, giving an empty
-                    // result.
-                    input = binaryReader.ReadBytes(size);
-                    //converting response to a string
-                    respond = Encoding.UTF8.GetString(input);
+                    // Read to its end, so a reply without a Content-Length header (chunked) is
+                    // read whole too.
+                    respond = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
                     response.Close();
                 }
               
@@ -206,11 +200,18 @@ namespace EnvelopeCreatorProject
                 {
                     // Let's get the message that D$ returns
                     var response = new StreamReader(e.Response.GetResponseStream()).ReadToEnd();
-                    // Deserializing into a string dictionary assumes an error body with flat
-                    // string values; a non-JSON body or a missing "error" or "error_description"
-                    // key throws from inside this catch block.
-                    var error = JsonConvert.DeserializeObject<Dictionary<string, string>>(response);
-                    ErrorMessage = error["error"] + "_" + error["error_description"];
+                    e.Response.Close();
+                    // An error body that is not JSON with flat "error" and "error_description"
+                    // strings leaves the exception's own message instead.
+                    try
+                    {
+                        var error = JsonConvert.DeserializeObject<Dictionary<string, string>>(response);
+                        ErrorMessage = error["error"] + "_" + error["error_description"];
+                    }
+                    catch (Exception)
+                    {
+                        ErrorMessage = e.Message;
+                    }
                 }
             }
 
@@ -260,13 +261,8 @@ namespace EnvelopeCreatorProject
                     httpResponse = request.GetResponse();
                     Stream responseStream = httpResponse.GetResponseStream();
 
-                    //getting size of response
-                    int size = Convert.ToInt32(httpResponse.Headers["Content-Length"]);
-                    //transforming it into an array of bytes
-                    BinaryReader binaryReader = new BinaryReader(responseStream);
-                    byte[] input = binaryReader.ReadBytes(size);
-                    //converting response to a string
-                    response = Encoding.UTF8.GetString(input);
+                    // Read to its end, with or without a Content-Length header.
+                    response = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
                     httpResponse.Close();
                 }
             }
@@ -274,9 +270,9 @@ namespace EnvelopeCreatorProject
             {
                 logger.Error("Error while trying to get Docusign Account Information.  MESSAGE: " + e.Message +
                     ". STACK TRACE: " + e.StackTrace);
-                // The message is stored in _error, not ErrorMessage, and the empty response then
+                // The message is also left in ErrorMessage, and the empty response then
                 // deserializes to null, which is the documented failure value.
-                _error = e.Message;
+                ErrorMessage = _error = e.Message;
             }
 
             //serialize account information

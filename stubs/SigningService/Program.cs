@@ -96,7 +96,7 @@ api.MapPost("/accounts/{accountId}/envelopes", async (HttpRequest request, strin
     var jsonPart = parts.FirstOrDefault(p => p.Headers.Contains("application/json"));
     if (jsonPart == null) return Invalid("INVALID_REQUEST_BODY", "The request has no JSON part.");
     JsonDocument envelope;
-    try { envelope = JsonDocument.Parse(jsonPart.Body); }
+    try { envelope = JsonDocument.Parse(jsonPart.Body, new JsonDocumentOptions { AllowDuplicateProperties = false }); }
     catch (JsonException e) { return Invalid("INVALID_REQUEST_BODY", "The JSON part does not parse: " + e.Message); }
 
     var problem = Envelopes.Check(envelope.RootElement, parts, account);
@@ -111,22 +111,21 @@ Renvifen.Map(app, data["renvifenUsers"].AsArray());
 app.Run();
 
 /// <summary>
-/// Replies with a Content-Length header, never chunked: the library reads exactly that many bytes.
+/// Replies as ASP.NET Core does by default: a body goes out chunked, with no Content-Length header.
 /// </summary>
 static class Reply
 {
     public static IResult Json(int status, object value) =>
         Bytes(status, "application/json", JsonSerializer.SerializeToUtf8Bytes(value));
 
-    public static IResult Bytes(int status, string contentType, byte[] body) => new FixedLengthResult(status, contentType, body);
+    public static IResult Bytes(int status, string contentType, byte[] body) => new BodyResult(status, contentType, body);
 
-    sealed class FixedLengthResult(int status, string contentType, byte[] body) : IResult
+    sealed class BodyResult(int status, string contentType, byte[] body) : IResult
     {
         public Task ExecuteAsync(HttpContext context)
         {
             context.Response.StatusCode = status;
             context.Response.ContentType = contentType;
-            context.Response.ContentLength = body.Length;
             return context.Response.Body.WriteAsync(body).AsTask();
         }
     }

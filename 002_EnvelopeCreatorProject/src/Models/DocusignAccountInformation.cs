@@ -12,7 +12,7 @@ namespace EnvelopeCreatorProject.Models
         /// <summary>
         /// Options: returns or sets the loggin accounts information.
         /// </summary>        
-        [XmlElement("LoginAccounts")]
+        [XmlArray("LoginAccounts"), XmlArrayItem("LoginAccount")]
         public List<DocusignAccounts> loginAccounts {get; set;}
     }
 }

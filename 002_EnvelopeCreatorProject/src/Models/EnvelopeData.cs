@@ -61,7 +61,7 @@ namespace EnvelopeCreatorProject.Models
         /// 
         /// OAuth API: Sets the host signer that conduct an in person signing process.
         /// </summary>
-        [XmlArray("Host")]
+        [XmlElement("Host")]
         public HostSigner Host { get; set; }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace EnvelopeCreatorProject.Models
         /// Process: Returns or sets settings of the envelope. 
         /// OAuth API: Sets the settings of the envelope. 
         /// </summary>
-        [XmlArray("EnvelopeSettings"), XmlArrayItem(typeof(EnvelopeSettings), ElementName = "EnvelopeSettings")]
+        [XmlElement("EnvelopeSettings")]
         public EnvelopeSettings EnvelopeSettings { get; set; }
 
         /// <summary>

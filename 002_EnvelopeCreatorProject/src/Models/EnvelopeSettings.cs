@@ -13,14 +13,14 @@ namespace EnvelopeCreatorProject.Models
         /// This property indicate the ability for users to modify the documents, even if they also have the ability to sign or finish the envelope.
         /// If this is set to true the users are presented with a modify option in the interface.
         /// </summary>
-        [XmlElement("AllowMarkup", IsNullable = true)]
+        [XmlElement("AllowMarkup")]
         public bool AllowMarkup { get; set; }
 
         /// <summary>
         /// Only on Process: 
         /// This property, when set to true, gives the user ability to assign an envelope to any user in he same account.
         /// </summary>
-        [XmlElement("AllowReassign", IsNullable = true)]
+        [XmlElement("AllowReassign")]
         public bool AllowReassign { get; set; }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace EnvelopeCreatorProject.Models
         /// This property causes recipients to be sent recipients that are not in a signing order of their own in this envelope, allowing them to forward the document 
         /// to other users for their signature. If this is set to true, then the captive recipient cannot make a correction to their information.
         /// </summary>
-        [XmlElement("AllowRecipientRecursion", IsNullable = true)]
+        [XmlElement("AllowRecipientRecursion")]
         public bool AllowRecipientRecursion { get; set; }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace EnvelopeCreatorProject.Models
         /// This property is used when the email has been disabled and the customer uses the ProcessNoEmailSend method, 
         /// which will create the envelope return the assembled signing page to the customer.
         /// </summary>
-        [XmlElement("Asynchronous", IsNullable = true)]
+        [XmlElement("Asynchronous")]
         public bool Asynchronous { get; set; }
 
         /// <summary>
@@ -46,14 +46,14 @@ namespace EnvelopeCreatorProject.Models
         /// The email notification contains off line signature instructions along with a link to the URL provided in 'WetReturnUrl'
         /// where they can upload the signed documents back into the envelope.
         /// </summary>
-        [XmlElement("AuthoritativeCopy", IsNullable = true)]
+        [XmlElement("AuthoritativeCopy")]
         public bool AuthoritativeCopy { get; set; }
 
         /// <summary>
         /// Only on Process:
         /// This property controls whether or not the URL of the next tab that should be active is displayed to the signer when they sign a document. 
         /// </summary>
-        [XmlElement("AutoNavigation", IsNullable=true)]
+        [XmlElement("AutoNavigation")]
         public bool AutoNavigation { get; set; }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace EnvelopeCreatorProject.Models
         /// Only on Process: 
         /// This property prevents any changes in the user interface by the sender after the envelope has been sent. 
         /// </summary>
-        [XmlElement("BrandLock", IsNullable = true)]
+        [XmlElement("BrandLock")]
         public bool BrandLock { get; set; }
 
         /// <summary>
@@ -76,28 +76,28 @@ namespace EnvelopeCreatorProject.Models
         /// This indicates whether or not the enevlope allows wet signatures. If this is set to true and a recipient has enales wet signing, the email notification 
         /// will contain instructions for the wet signature and a URL where they can upload the wet signed documents. 
         /// </summary>
-        [XmlElement("EnableWetSign", IsNullable = true)]
+        [XmlElement("EnableWetSign")]
         public bool EnableWetSign { get; set; }
 
         /// <summary>
         /// Only on Process: 
         /// If set to true, this prevents any changes in the tagging user interface by the sender after the envelope has been sent.
         /// </summary>
-        [XmlElement("MessageLock", IsNullable = true)]
+        [XmlElement("MessageLock")]
         public bool MessageLock { get; set; }
 
         /// <summary>
         /// Only on Process: 
         /// This property, if set to true, prevents any changes in the recipients user interface, like recipients information, by the sender after the envelope has been sent.
         /// </summary>
-        [XmlElement("RecipientsLock", IsNullable = true)]
+        [XmlElement("RecipientsLock")]
         public bool RecipientsLock { get; set; }
 
         /// <summary>
         /// Only on Process: 
         /// This is the Url where the recipient webform should be posted.
         /// </summary>
-        [XmlElement("SigningLocation", IsNullable = true)]
+        [XmlElement("SigningLocation")]
         public SignLocation SigningLocation { get; set; }
 
         /// <summary>
@@ -114,14 +114,14 @@ namespace EnvelopeCreatorProject.Models
         /// If this property is set to true and if the envelope contains disclosure information, recipients must agree to it before accessing the documents.
         /// By default this property is set to false.
         /// </summary>
-        [XmlElement("UseDisclosure", IsNullable = true)]
+        [XmlElement("UseDisclosure")]
         public bool UseDisclosure { get; set; }
 
         /// <summary>
         /// Only on Process: 
         /// Options: True or False.
         /// </summary>
-        [XmlElement("EnforceSignerVisibility", IsNullable = true)]
+        [XmlElement("EnforceSignerVisibility")]
         public bool EnforceSignerVisibility { get; set; }
 
         /// <summary>

@@ -12,6 +12,9 @@ using EnvelopeCreatorProject.Models.Recipients.IdentityCheck;
 using EnvelopeCreatorProject.DocusignAPI.Authentication;
 using EnvelopeCreatorProject.DocusignAPI.RecipientType;
 using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
 
 namespace EnvelopeCreatorProject.Test
 {
@@ -211,6 +214,15 @@ namespace EnvelopeCreatorProject.Test
             Assert.IsTrue(revok == 0);
         }
 
+        [Test]
+        public void GetDocusignOauth2TokenFromUnknownPathIsEmpty()
+        {
+            // The reply is a 404 whose body is not JSON.
+            string tokenInfo = this._dth.getDocusignOauth2Token("host.user@mail.example", "<PASSWORD>", DataGenerator.EnvironmentURL + "/unknown");
+            Assert.AreEqual("", tokenInfo);
+            StringAssert.Contains("404", this._dth.ErrorMessage);
+        }
+
         /// <summary>
         /// Intermediary is in the builder cases but not here, so these cases are the set that must
         /// send successfully.
@@ -233,6 +245,49 @@ namespace EnvelopeCreatorProject.Test
                 }
             var returnStatus = _envelopeTransporterCreator.CreateEnvelope(_account, _envelopeData);
             Assert.AreEqual(ErrorCode.Success, returnStatus.ErrorCode);
+            StringAssert.Contains("\"envelopeId\"", returnStatus.EnvelopeResponse);
+        }
+
+        [TestCase("Signer")]
+        [TestCase("InPersonSigner")]
+        public void GenerateEnvelopeWithoutSignatureInfo(string recipientType)
+        {
+            _envelopeData = new DataGenerator().GetCorrectData(recipientType);
+            _envelopeData.Host = new DataGenerator().GetHostSigner();
+            _envelopeData.Recipients[0].SignatureInfo = null;
+            var returnStatus = _envelopeTransporterCreator.CreateEnvelope(_account, _envelopeData);
+            Assert.AreEqual(ErrorCode.Success, returnStatus.ErrorCode, returnStatus.Message);
+        }
+
+        [Test]
+        public void GenerateEnvelopeWithTwoSigners()
+        {
+            // The service takes no repeated key, so both signers must stand in one "signers" array.
+            _envelopeData = new DataGenerator().GetCorrectData("Signer");
+            var second = new DataGenerator().GetCorrectRecipient("Signer");
+            second.ID = "2";
+            _envelopeData.Recipients.Add(second);
+            var returnStatus = _envelopeTransporterCreator.CreateEnvelope(_account, _envelopeData);
+            Assert.AreEqual(ErrorCode.Success, returnStatus.ErrorCode, returnStatus.Message);
+        }
+
+        [Test]
+        public void XmlFormatsOfEnvelopeDataAndAccountInformation()
+        {
+            var xml = new StringWriter();
+            new XmlSerializer(typeof(EnvelopeData)).Serialize(xml, new EnvelopeData
+            {
+                Host = new DataGenerator().GetHostSigner(),
+                EnvelopeSettings = new DataGenerator().GetAllFalseSettings()
+            });
+            StringAssert.Contains("<HostName>John</HostName>", xml.ToString());
+            StringAssert.Contains("<AutoNavigation>true</AutoNavigation>", xml.ToString());
+
+            var information = (DocusignAccountInformation)new XmlSerializer(typeof(DocusignAccountInformation)).Deserialize(new StringReader(
+                "<ResponseContainer xmlns=\"http://www.docusign.com/Services/WebServiceSchema/20060404\"><LoginAccounts>" +
+                "<LoginAccount><AccountId>1</AccountId></LoginAccount><LoginAccount><AccountId>2</AccountId></LoginAccount>" +
+                "</LoginAccounts></ResponseContainer>"));
+            CollectionAssert.AreEqual(new[] { "1", "2" }, information.loginAccounts.Select(a => a.accountId));
         }
 
         /// <summary>
@@ -408,6 +463,7 @@ namespace EnvelopeCreatorProject.Test
         }
 
         [TestCase("2025555487")]
+        [TestCase("+1 202-555-0148")]
         public void RecipientWithPhoneAuthentication(string phone)
         {
             var dataGenerator = new DataGenerator();
@@ -452,6 +508,7 @@ namespace EnvelopeCreatorProject.Test
         }
 
         [TestCase("2025555487")]
+        [TestCase("+1 202-555-0148")]
         public void RecipientWithSMSAuthentication(string phone)
         {
             var dataGenerator = new DataGenerator();

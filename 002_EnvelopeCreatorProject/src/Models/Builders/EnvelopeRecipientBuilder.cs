@@ -54,7 +54,8 @@ namespace EnvelopeCreatorProject.Models.Builders
             _recipients.ForEach(r => signHandlers[r.GetType()].AddRecipientData(r));
             // No comma follows the closing brace, so this builder must write the last field.
             strBuilder.AppendLine("\"recipients\":{");
-            strBuilder.AppendLine(string.Join(",", _recipients.Select(r => signHandlers[r.GetType()].GetRecipientsData())));
+            // Each recipient type present gives its array once, however many recipients it holds.
+            strBuilder.AppendLine(string.Join(",", _recipients.Select(r => r.GetType()).Distinct().Select(t => signHandlers[t].GetRecipientsData())));
             strBuilder.AppendLine("}");
         }
     }

@@ -58,7 +58,7 @@ namespace EnvelopeCreatorProject.Models.Recipients
 		{
 			return "{\"xPosition\":\"" + EscapeJson(tab.XPosition) + "\",\"yPosition\":\"" + EscapeJson(tab.YPosition) +
 				   "\",\"documentId\":\"" + EscapeJson(tab.DocumentID) + "\",\"pageNumber\":\"" + EscapeJson(tab.PageNumber) +
-				   "\",\"recipientId\":\"" + EscapeJson(tab.RecipientID) + "\",}";
+				   "\",\"recipientId\":\"" + EscapeJson(tab.RecipientID) + "\"}";
 		}
 
 		/// <summary>
@@ -95,15 +95,15 @@ namespace EnvelopeCreatorProject.Models.Recipients
 		}
 
 		/// <summary>
-		/// Writes the tab arrays in a fixed order: sign here, initials, date signed. Only the
-		/// sign-here array is written without a leading comma.
+		/// Writes the tab arrays in a fixed order: sign here, initials, date signed. Only the first
+		/// array written has no leading comma.
 		/// </summary>
 		protected void AddSignTabs(Recipient objRecipient)
 		{
 			_recipients.AppendLine("\"tabs\":{");
-			AddTabs(_signHereTabs, objRecipient, "signHereTabs", true);
-			AddTabs(_initialsTabs, objRecipient, "initialHereTabs", false);
-			AddTabs(_dataSignFields, objRecipient, "dateSignedTabs", false);
+			bool written = AddTabs(_signHereTabs, objRecipient, "signHereTabs", true);
+			written = AddTabs(_initialsTabs, objRecipient, "initialHereTabs", !written) || written;
+			AddTabs(_dataSignFields, objRecipient, "dateSignedTabs", !written);
 			_recipients.AppendLine("}");
 		}
 	}

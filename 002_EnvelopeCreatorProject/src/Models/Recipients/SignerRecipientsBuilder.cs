@@ -65,11 +65,12 @@ namespace EnvelopeCreatorProject.Models.Recipients
 
         protected string GetSignatureInfoTo(Recipient objRecipient)
         {
-            // With no signature info, this returns empty.
+            // With no signature info, this returns empty; otherwise the object ends with a comma so
+            // the tabs can follow.
             return objRecipient.SignatureInfo == null
                        ? string.Empty
                        : String.Format(
-                           "{0}signatureInfo{0}:{{{0}fontStyle{0}:{0}{1}{0},{0}signatureName{0}:{0}{2}{0},{0}signatureInitials{0}:{0}{3}{0}}}",
+                           "{0}signatureInfo{0}:{{{0}fontStyle{0}:{0}{1}{0},{0}signatureName{0}:{0}{2}{0},{0}signatureInitials{0}:{0}{3}{0}}},",
                            "\"",
                            objRecipient.SignatureInfo.FontStyle.ToString(),
                            JsonText(objRecipient.SignatureInfo.SignatureName),

@@ -113,13 +113,10 @@ namespace EnvelopeCreatorProject.Models.Signers
                 //Result HTTP Request, M_C JSON Response Body
                 response = (HttpWebResponse)request.GetResponse();
                 Stream responseDataStream = response.GetResponseStream();
-                // The response is read by its Content-Length header. A missing header converts to
-                // 0 and yields an empty response.
-                int contentLength = Convert.ToInt32(response.Headers["Content-Length"]);
-
-                BinaryReader rdr = new BinaryReader(responseDataStream);
-                recipients = rdr.ReadBytes(contentLength);
-                responseJson = System.Text.Encoding.UTF8.GetString(recipients);
+                // The response is read to its end, so a reply without a Content-Length header
+                // (chunked) is read whole too.
+                StreamReader rdr = new StreamReader(responseDataStream, System.Text.Encoding.UTF8);
+                responseJson = rdr.ReadToEnd();
                 response.Close();
             }
             catch (WebException e)
@@ -131,6 +128,7 @@ namespace EnvelopeCreatorProject.Models.Signers
                 {
                     //Read the Error Response. 
                     string body = new StreamReader(e.Response.GetResponseStream()).ReadToEnd();
+                    e.Response.Close();
 
                     //Deserialize the Response. 
                     Dictionary<string, string> dataReturn = JsonConvert.DeserializeObject<Dictionary<string, string>>(body);

@@ -150,9 +150,8 @@ namespace EnvelopeCreatorProject.Test.Classes
             rec.ForEach(r => signHandlers[r.GetType()].AddRecipientData(r));
 
             strBuilder.AppendLine("\"recipients\":{");
-            // Each recipient asks its type's builder for the full accumulated block, so two
-            // recipients of the same type emit that block twice in the expected text.
-            strBuilder.AppendLine(string.Join(",", rec.Select(r => signHandlers[r.GetType()].GetRecipientsData())));
+            // Each recipient type present gives its builder's accumulated block once.
+            strBuilder.AppendLine(string.Join(",", rec.Select(r => r.GetType()).Distinct().Select(t => signHandlers[t].GetRecipientsData())));
             // The recipients object closes without a trailing comma, unlike the other fragments,
             // so it must be appended last.
             strBuilder.AppendLine("}");

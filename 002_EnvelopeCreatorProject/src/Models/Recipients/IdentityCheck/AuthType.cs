@@ -30,7 +30,7 @@ namespace EnvelopeCreatorProject.Models.Recipients.IdentityCheck
 		/// <summary>
 		/// Escapes quotes, backslashes and control characters.
 		/// </summary>
-		private static string EscapeJson(object value)
+		protected static string EscapeJson(object value)
 		{
 			var text = Convert.ToString(value);
 			var sb = new StringBuilder(text.Length);

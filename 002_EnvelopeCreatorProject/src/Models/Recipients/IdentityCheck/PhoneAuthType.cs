@@ -1,3 +1,4 @@
+using System.Linq;
 using DocuSignAPI.APIService;
 
 namespace EnvelopeCreatorProject.Models.Recipients.IdentityCheck
@@ -12,9 +13,8 @@ namespace EnvelopeCreatorProject.Models.Recipients.IdentityCheck
 			base.Build(recipient);
 			_objRecipient.AppendLine("\"phoneAuthentication\":{");
 			_objRecipient.AppendLine("\"senderProvidedNumbers\":[");
-			// Numbers are joined as given, without quoting or escaping. Each one must already be a
-			// valid JSON array element.
-			_objRecipient.AppendLine(string.Join(",", recipient.PhoneAuthentication.SenderProvidedNumbers));
+			// Each number is written as a quoted, escaped JSON string.
+			_objRecipient.AppendLine(string.Join(",", recipient.PhoneAuthentication.SenderProvidedNumbers.Select(number => "\"" + EscapeJson(number) + "\"")));
 			_objRecipient.AppendLine("],");
 			_objRecipient.AppendLine(string.Format("\"recipMayProvideNumber\":\"{0}\",", recipient.PhoneAuthentication.RecipMayProvideNumber.ToString()));
 			_objRecipient.AppendLine(string.Format("\"validateRecipProvidedNumber\":\"{0}\",", recipient.PhoneAuthentication.ValidateRecipProvidedNumber.ToString()));

@@ -1,3 +1,4 @@
+using System.Linq;
 using DocuSignAPI.APIService;
 
 namespace EnvelopeCreatorProject.Models.Recipients.IdentityCheck
@@ -57,8 +58,8 @@ namespace EnvelopeCreatorProject.Models.Recipients.IdentityCheck
             _objRecipient.AppendLine("\"smsAuthentication\":{");
             _objRecipient.AppendLine("\"senderProvidedNumbers\":[");
             // The recipient must be an SMSIdentityCheckRecipient, or this cast throws
-            // InvalidCastException. Numbers are joined raw, without quoting.
-            _objRecipient.AppendLine(string.Join(",", ((SMSIdentityCheckRecipient) recipient).SMSAuthentication.SenderProvidedNumbers));
+            // InvalidCastException. Each number is written as a quoted, escaped JSON string.
+            _objRecipient.AppendLine(string.Join(",", ((SMSIdentityCheckRecipient) recipient).SMSAuthentication.SenderProvidedNumbers.Select(number => "\"" + EscapeJson(number) + "\"")));
             _objRecipient.AppendLine("]");
             // The trailing comma lets routingOrder follow.
             _objRecipient.Append("},");

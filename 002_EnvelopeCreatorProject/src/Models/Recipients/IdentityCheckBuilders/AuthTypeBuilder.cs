@@ -1,5 +1,7 @@
+using System.Linq;
 using EnvelopeCreatorProject.DocusignAPI;
 using EnvelopeCreatorProject.Models.Recipients.IdentityCheck;
+using Newtonsoft.Json;
 
 namespace EnvelopeCreatorProject.Models.Recipients.IdentityCheckBuilders
 {
@@ -36,9 +38,9 @@ namespace EnvelopeCreatorProject.Models.Recipients.IdentityCheckBuilders
             base.Build(recipient);
             _objRecipient.AppendLine("\"phoneAuthentication\":{");
             _objRecipient.AppendLine("\"senderProvidedNumbers\":[");
-            // The numbers are joined with commas as they stand, so each entry must already be
-            // valid JSON text. An empty list gives an empty array.
-            _objRecipient.AppendLine(string.Join(",", ((PhoneRecipientAuthentication)recipient.RecipientAuthentication).SenderProvidedNumbers));
+            // Each number is written as a quoted, escaped JSON string. An empty list gives an
+            // empty array.
+            _objRecipient.AppendLine(string.Join(",", ((PhoneRecipientAuthentication)recipient.RecipientAuthentication).SenderProvidedNumbers.Select(number => JsonConvert.ToString(number))));
             _objRecipient.AppendLine("],");
             // bool.ToString gives "True" or "False", and the value is written as a quoted string.
             _objRecipient.AppendLine($"\"recipMayProvideNumber\":\"{((PhoneRecipientAuthentication)recipient.RecipientAuthentication).RecipMayProvideNumber.ToString()}\",");
@@ -60,9 +62,8 @@ namespace EnvelopeCreatorProject.Models.Recipients.IdentityCheckBuilders
             base.Build(recipient);
             _objRecipient.AppendLine("\"smsAuthentication\":{");
             _objRecipient.AppendLine("\"senderProvidedNumbers\":[");
-            // Numbers are inserted as given, without quoting, so each entry must already be JSON
-            // text.
-            _objRecipient.AppendLine(string.Join(",", ((SmsRecipientAuthentication)recipient.RecipientAuthentication).SenderProvidedNumbers));
+            // Each number is written as a quoted, escaped JSON string.
+            _objRecipient.AppendLine(string.Join(",", ((SmsRecipientAuthentication)recipient.RecipientAuthentication).SenderProvidedNumbers.Select(number => JsonConvert.ToString(number))));
             _objRecipient.AppendLine("]");
             _objRecipient.Append("},");
             return _objRecipient.ToString();

@@ -21,7 +21,7 @@ namespace EnvelopeCreatorProject.Models.Recipients.RecipientTypeBuilders
             // per recipient, when the recipient is added.
             if (_host == null || String.IsNullOrEmpty(_host.HostEmail) || String.IsNullOrEmpty(_host.HostName))
                 throw new SignerHostNullException(); 
-            return string.Format("{{{0},{1},{2}}}",
+            return string.Format("{{{0},{1}{2}}}",
                                  GetRecipientInPersonInfo(objRecipient),
                                  GetSignatureInfoTo(objRecipient),
                                  GetSignTabs(objRecipient));

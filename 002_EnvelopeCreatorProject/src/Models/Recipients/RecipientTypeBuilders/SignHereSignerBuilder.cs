@@ -17,7 +17,7 @@ namespace EnvelopeCreatorProject.Models.Recipients.RecipientTypeBuilders
         /// </summary>
         protected override string GetData(Recipient recipient)
         {
-            return $"{{\"email\":{JsonConvert.ToString(recipient.Email)},\"name\":{JsonConvert.ToString(recipient.UserName)},{GetRecipientCommonInfo(recipient)},{GetSignatureInfoTo(recipient)},{GetSignTabs(recipient)}}}";
+            return $"{{\"email\":{JsonConvert.ToString(recipient.Email)},\"name\":{JsonConvert.ToString(recipient.UserName)},{GetRecipientCommonInfo(recipient)},{GetSignatureInfoTo(recipient)}{GetSignTabs(recipient)}}}";
         }
 
         /// <summary>
